@@ -143,6 +143,7 @@ namespace NetOPOSTest
         private System.Windows.Forms.Label label72;
         private System.Windows.Forms.Label label71;
         private System.Windows.Forms.Button BtnDIOSend;
+        private System.Windows.Forms.Button BtnDIORead;
         private System.Windows.Forms.PropertyGrid propertyGrid1;
         private System.Windows.Forms.Button BtnClose;
         private System.Windows.Forms.Button BtnRelease;
@@ -257,6 +258,7 @@ namespace NetOPOSTest
             this.BtnRetStat = new System.Windows.Forms.Button();
             this.groupBox5 = new System.Windows.Forms.GroupBox();
             this.BtnDIOSend = new System.Windows.Forms.Button();
+            this.BtnDIORead = new System.Windows.Forms.Button();
             this.label72 = new System.Windows.Forms.Label();
             this.label71 = new System.Windows.Forms.Label();
             this.TxtDirRes = new System.Windows.Forms.TextBox();
@@ -974,6 +976,7 @@ namespace NetOPOSTest
             // groupBox5
             // 
             this.groupBox5.Controls.Add(this.BtnDIOSend);
+            this.groupBox5.Controls.Add(this.BtnDIORead);
             this.groupBox5.Controls.Add(this.label72);
             this.groupBox5.Controls.Add(this.label71);
             this.groupBox5.Controls.Add(this.TxtDirRes);
@@ -988,13 +991,23 @@ namespace NetOPOSTest
             // 
             // BtnDIOSend
             // 
-            this.BtnDIOSend.Location = new System.Drawing.Point(100, 53);
+            this.BtnDIOSend.Location = new System.Drawing.Point(11, 53);
             this.BtnDIOSend.Name = "BtnDIOSend";
             this.BtnDIOSend.Size = new System.Drawing.Size(128, 23);
             this.BtnDIOSend.TabIndex = 5;
             this.BtnDIOSend.Text = "DirectIO Send (10030)";
             this.BtnDIOSend.UseVisualStyleBackColor = true;
             this.BtnDIOSend.Click += new System.EventHandler(this.BtnDIOSend_Click);
+            // 
+            // BtnDIORead
+            // 
+            this.BtnDIORead.Location = new System.Drawing.Point(184, 53);
+            this.BtnDIORead.Name = "BtnDIORead";
+            this.BtnDIORead.Size = new System.Drawing.Size(128, 23);
+            this.BtnDIORead.TabIndex = 6;
+            this.BtnDIORead.Text = "DirectIO Read (10031)";
+            this.BtnDIORead.UseVisualStyleBackColor = true;
+            this.BtnDIORead.Click += new System.EventHandler(this.BtnDIORead_Click);
             // 
             // label72
             // 
@@ -2470,9 +2483,6 @@ namespace NetOPOSTest
 
         private void RBRotate180_CheckedChanged(object sender, System.EventArgs e)
         {
-            PosPrinter roll000 = posPrinter;
-            roll000.JrnLetterQuality = true;
-            bool state000 = roll000.JrnLetterQuality;
             try
             {
                 // Only the newly checked button goes on to call RotatePrint.
@@ -2484,6 +2494,9 @@ namespace NetOPOSTest
                 {
                     return;
                 }
+                PosPrinter roll000 = posPrinter;
+                roll000.JrnLetterQuality = true;
+                bool state000 = roll000.JrnLetterQuality;
                 this.txtPrintResults.AppendText("Calling RotatePrint with Rotate180\r\n");
                 posPrinter.RotatePrint(m_nCurrStation, PrintRotation.Rotate180);
             }
@@ -2568,7 +2581,7 @@ namespace NetOPOSTest
 
         /// <summary>
         /// The grid holds the posPrinter reference taken when the tab is opened. After Close or a
-        /// new Open, the tab has to be reselected to show the current instance.
+        /// new Open, the tab has to be reselected, or RefreshAll clicked, to show the current instance.
         /// </summary>
         private void tabMain_SelectedIndexChanged(object sender, System.EventArgs e)
         {
@@ -2594,7 +2607,7 @@ namespace NetOPOSTest
                 {
                     return;
                 }
-
+                propertyGrid1.SelectedObject = posPrinter;
             }
             catch (PosControlException ex)
             {
