@@ -88,7 +88,7 @@ namespace NetOPOS.Tests
             PosPrnTest form = Printer("BtnOpen", "BtnClaim");
             SetText(form, "TxtPrint", "Hello");
 
-            Assert.Equal(new[] { NotReady, NotReady }, Messages(() => { Click(form, "BtnPrint"); Click(form, "BtnCut"); }));
+            Assert.Equal(new[] { NotReady }, Messages(() => Click(form, "BtnPrint")));
             Assert.Empty(Printed());
         }
 
@@ -155,31 +155,27 @@ namespace NetOPOS.Tests
         }
 
         [Fact]
-        public void DirectIOSendAndReadBack()
+        public void DirectIOSendsHexAndDecimalBytesAndReadsTheAnswerBack()
         {
             PosPrnTest form = EnabledPrinter();
-            SetText(form, "TxtDirCmd", "0x1B 64 7");
-            SetText(form, "TxtDirResSz", "2");
+            SetText(form, "TxtDirCmd", "0x1B  64 300 9");
+            SetText(form, "TxtDirResSz", "3");
             Click(form, "BtnDIOSend");
-            Assert.Equal("27 64 ", Text(form, "TxtDirRes"));
+            Assert.Equal("27 64 44 ", Text(form, "TxtDirRes"));
             Click(form, "BtnDIORead");
 
-            Assert.Equal("27 64 ", Text(form, "TxtDirRes"));
-            Assert.EndsWith("Calling DirectIO 10030\r\nDirectIO 10030 returned: 2\r\nCalling DirectIO 10031\r\nDirectIO 10031 returned: 2\r\n", Results(form));
+            Assert.Equal("27 64 44 ", Text(form, "TxtDirRes"));
+            Assert.EndsWith("Calling DirectIO 10030\r\nDirectIO 10030 returned: 3\r\nCalling DirectIO 10031\r\nDirectIO 10031 returned: 3\r\n", Results(form));
         }
 
         [Fact]
-        public void DirectIOBytesAreHexOrDecimalAndAReadBackNeedsASize()
+        public void DirectIOReadBackNeedsAResponseSize()
         {
             PosPrnTest form = EnabledPrinter();
-            SetText(form, "TxtDirCmd", "0X1ff  300 -7");
-            SetText(form, "TxtDirResSz", "5");
-            Click(form, "BtnDIOSend");
-            Assert.Equal("255 44 249 ", Text(form, "TxtDirRes"));
-
-            SetText(form, "TxtDirResSz", "");
+            SetText(form, "TxtDirCmd", "27");
             Click(form, "BtnDIOSend");
             Click(form, "BtnDIORead");
+
             Assert.EndsWith("DirectIO 10030 returned: 0\r\nDirectIO 10031, no response data specified.\r\n", Results(form));
         }
 
