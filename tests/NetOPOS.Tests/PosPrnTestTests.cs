@@ -95,6 +95,8 @@ namespace NetOPOS.Tests
         [Theory]
         [InlineData(0, "", "\u001B|bC")]
         [InlineData(1, "2", "\u001B|2uC ")]
+        [InlineData(18, "2", "\u001B|2fT ")]
+        [InlineData(24, "", "\u001B|tL")]
         public void InsertEscapeAddsTheSequenceWithItsNumber(int item, string hash, string inserted)
         {
             PosPrnTest form = Printer();
