@@ -11,12 +11,6 @@ namespace NetOPOSConfig
 {
     public partial class FrmNetOPOSConfig : Form
     {
-        /// <summary>
-        /// DeletePrinter keeps a Device whose child count is still at least this after its
-        /// LogicalName is removed, and deletes the whole Device otherwise.
-        /// </summary>
-        private static int MAX_PRN_ATTRIBUTES = 6;
-
         public FrmNetOPOSConfig()
         {
             InitializeComponent();
@@ -158,8 +152,16 @@ namespace NetOPOSConfig
         private void BtnOk_Click(object sender, EventArgs e)
         {
 
-            if (!CheckUserData())
+            try
             {
+                if (!CheckUserData())
+                {
+                    return;
+                }
+            }
+            catch (Exception ue)
+            {
+                MessageBox.Show(ue.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -224,7 +226,7 @@ namespace NetOPOSConfig
                 }
                 // A missing statistics file is created empty, together with its folder. A bare
                 // file name has an empty directory part, so no folder is created for it.
-                File.Create(txtStatsFile.Text);
+                File.Create(txtStatsFile.Text).Close();
             }
 
             FileStream fs = null;
@@ -461,6 +463,8 @@ namespace NetOPOSConfig
                 else
                 {
                     bRet = false;
+                    MessageBox.Show("No ServiceObject found in the configuration file. Please edit the file manually.");
+                    return bRet;
                 }
 
                 xmldoc.Save(txtFileName.Text);
@@ -519,13 +523,9 @@ namespace NetOPOSConfig
                                 curInd.RemoveChild(curNode);
                                 bChange = true;
 
-                                // Example: a serial Device with logging, as CreatePrinterNode
-                                // builds it, has LogicalName, LogOn, LogDirectory, PortName,
-                                // PortType and PortData, six children. Removing its only
-                                // LogicalName leaves 5, which is below 6, so the whole Device is
-                                // removed. A Device that had a second LogicalName keeps 6 and
-                                // stays.
-                                if (curInd.ChildNodes.Count >= MAX_PRN_ATTRIBUTES)
+                                // Removing a Device's only LogicalName removes the whole Device.
+                                // A Device that had a second LogicalName keeps it and stays.
+                                if (curInd.SelectSingleNode("LogicalName") != null)
                                 {
                                     // The break comes right after the removal, so the inner loop
                                     // never goes on over the changed ChildNodes list.

@@ -129,6 +129,21 @@ namespace NetOPOS.Tests
         }
 
         [Fact]
+        public void AddingOneOfTwoNamesAgainOnANonSerialDeviceKeepsTheOther()
+        {
+            FrmNetOPOSConfig form = ConfigForm();
+            Get<ComboBox>(form, "cmbPortType").SelectedIndex = 1;
+            Add(form);
+            SetText(form, "txtPrnName", "Series2");
+            Add(form);
+            SetText(form, "txtPrnName", "Series1580");
+            Add(form);
+
+            Assert.Equal(new[] { "Device HardwarePath=" + PortFile + " Enabled=yes PnP=no; LogicalName Name=Series2; LogicalName Name=Series1580; Property Name=LogOn Value=TRUE; "
+                + "Property Name=LogDirectory Value=" + LogFile + "; Property Name=PortName Value=" + PortFile + "; Property Name=PortType Value=2" }, Devices());
+        }
+
+        [Fact]
         public void NonSerialPortWithoutLoggingHasNoPortDataOrLogDirectory()
         {
             FrmNetOPOSConfig form = ConfigForm();
@@ -151,6 +166,17 @@ namespace NetOPOS.Tests
 
             Assert.Equal(new[] { message }, Add(form));
             Assert.False(File.Exists(ConfigFile) && Devices().Any());
+        }
+
+        [Fact]
+        public void AddReportsAMalformedConfigurationFileAndLeavesIt()
+        {
+            FrmNetOPOSConfig form = ConfigForm();
+            Directory.CreateDirectory(Path.GetDirectoryName(ConfigFile));
+            File.WriteAllText(ConfigFile, "<PointOfServiceConfig>");
+
+            Assert.Contains("PointOfServiceConfig", Assert.Single(Add(form)));
+            Assert.Equal("<PointOfServiceConfig>", File.ReadAllText(ConfigFile));
         }
 
         [Fact]
