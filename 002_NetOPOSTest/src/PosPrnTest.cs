@@ -1809,6 +1809,7 @@ namespace NetOPOSTest
                 Exception inner;
                 inner = ex.InnerException;
                 String msg = ex.Message;
+                throw;
             }
 
             // A device is looked up only when there is no printer or it is not enabled. Opening
@@ -1826,7 +1827,13 @@ namespace NetOPOSTest
             }
             txtPrintResults.Text = "Opening device: " + devInfo.ServiceObjectName + ", type: " + devInfo.Type + "\r\n";
             // Each Open creates a new instance, so handlers attached to an earlier instance do not
-            // carry over. BtnOpen_Click calls SetupEvents again after this returns.
+            // carry over. BtnOpen_Click calls SetupEvents again after this returns. An earlier
+            // instance that is still open is closed first, which also ends its claim.
+            if (posPrinter != null && posPrinter.State != ControlState.Closed)
+            {
+                posPrinter.Close();
+                m_bClaimed = false;
+            }
             posPrinter = (PosPrinter)posExplorer.CreateInstance(devInfo);
             posPrinter.Open();
             this.txtPrintResults.AppendText("Printer Opened\r\n");
@@ -2109,7 +2116,7 @@ namespace NetOPOSTest
             }
             catch (Exception ex)
             {
-                ex.GetBaseException();
+                this.txtPrintResults.AppendText("PrintBitmap threw an Exception, Description: " + ex.GetBaseException().Message + "\r\n");
             }
         }
 
@@ -2690,7 +2697,7 @@ namespace NetOPOSTest
             doc.Save(xmlTextWriter);
 
             UTF8Encoding UTF8Encode = new UTF8Encoding();
-            XMLPrettyString = UTF8Encode.GetString(mStream.GetBuffer());
+            XMLPrettyString = UTF8Encode.GetString(mStream.ToArray());
             ShowStatsDlg ShowStatDlg = new ShowStatsDlg();
             ShowStatDlg.SetStatistics(XMLPrettyString);
             ShowStatDlg.Show();

@@ -63,6 +63,11 @@ namespace NetOPOS.Tests
             SetText(form, "TxtPrnName", "series1580");
             Click(form, "BtnOpen");
             Assert.Equal(new[] { "Printer not opened/claimed." }, Messages(() => Click(form, "BtnEnable")));
+            Click(form, "BtnClaim");
+            PosPrinter first = Get<PosPrinter>(form, "posPrinter");
+            Click(form, "BtnOpen");
+            Assert.Equal(ControlState.Closed, first.State);
+            Assert.Equal(new[] { "Printer not opened/claimed." }, Messages(() => Click(form, "BtnEnable")));
         }
 
         [Fact]
